@@ -14,22 +14,21 @@ public class PluginTests
         new Model().Beams.Clear();
     }
 
-    // The plug-in as the host joins it: the dialog's attribute values bound into its data by name.
-    private static CSScaffoldingbeamsandcolumnsNetm039Plugin NewPlugin(Dictionary<string, string> attributes, out StructuresData data)
+    // The dialog's attribute values bound into the plug-in's data by name, as the host does.
+    private static StructuresData Bind(Dictionary<string, string> attributes)
     {
-        data = new StructuresData();
+        var data = new StructuresData();
         DialogAttributes.Bind(data, attributes);
-        return new CSScaffoldingbeamsandcolumnsNetm039Plugin(data);
+        return data;
     }
 
     [Fact]
     public void RunBuildsOneBeamBetweenThePickedPointsWithTheSettings()
     {
-        StructuresData data;
-        var plugin = NewPlugin(new Dictionary<string, string>
+        var plugin = new CSScaffoldingbeamsandcolumnsNetm039Plugin(Bind(new Dictionary<string, string>
         {
             { "beamProfile", "HEA200" }, { "prefix_part", "P" }, { "startno_part", "1" }, { "onPlaneCombo", "2" },
-        }, out data);
+        }));
         Console.SetIn(new StringReader("0 0 0\n6000 0 0\n"));
 
         Assert.True(plugin.Run(plugin.DefineInput()));
@@ -49,8 +48,7 @@ public class PluginTests
     [Fact]
     public void RunBuildsNothingWithoutTwoDistinctPoints()
     {
-        StructuresData data;
-        var plugin = NewPlugin(new Dictionary<string, string>(), out data);
+        var plugin = new CSScaffoldingbeamsandcolumnsNetm039Plugin(Bind(new Dictionary<string, string>()));
         var start = new PluginBase.InputDefinition(new Point(1, 2, 3));
         var sameAsStart = new PluginBase.InputDefinition(new Point(1, 2, 3));
 
@@ -63,8 +61,8 @@ public class PluginTests
     [Fact]
     public void UnsetSettingsGetWorkingDefaultsAndSetOnesAreKept()
     {
-        StructuresData data;
-        var plugin = NewPlugin(new Dictionary<string, string> { { "a1", "300" }, { "rotationCombo", "0" } }, out data);
+        StructuresData data = Bind(new Dictionary<string, string> { { "a1", "300" }, { "rotationCombo", "0" } });
+        var plugin = new CSScaffoldingbeamsandcolumnsNetm039Plugin(data);
 
         var connection = new BeamConnectionModel(plugin, data);
 
