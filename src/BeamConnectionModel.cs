@@ -219,7 +219,7 @@ internal class BeamConnectionModel
         plugin = pluginInstance;
         // A new Model instance is created per plugin run.
         Model = new Model();
-        BeamProfile = data.beamProfil;
+        BeamProfile = data.beamProfile;
         PartPrefix = data.partPrefix;
         PartStartNo = data.partStartNo;
         BeamMaterial = data.beamMaterial;
@@ -248,7 +248,7 @@ internal class BeamConnectionModel
         ArticleNumber = data.articleNumber;
         ArticleComment = data.articleComment;
         ThirdComboA = data.combo3a;
-        ConnectDirection = data.combo3b;
+        ConnectDirection = data.connectDirection;
         CreateAssembly = data.createAssembly;
         FirstRowCombo = data.combo4_1;
         FirstRowA = data.FirstRowA;
@@ -290,7 +290,7 @@ internal class BeamConnectionModel
         FourthRowBoltStandard = data.bolt_standard_4;
         FourthRowHoleA = data.hole_a_4;
         FourthRowHoleB = data.hole_b_4;
-        JointKind = data.joint;
+        JointKind = data.jointKind;
         JointProfile = data.jointProfile;
         JointPlate = data.jointPlate;
         JointPartPrefix = data.jointPartPrefix;

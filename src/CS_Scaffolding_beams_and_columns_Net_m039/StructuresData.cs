@@ -12,12 +12,8 @@ namespace CS_Scaffolding_beams_and_columns_Net_m039
     /// </summary>
     public class StructuresData
     {
-        /// <summary>
-        /// The field name differs from the attribute name; the binding follows the attribute string
-        /// only.
-        /// </summary>
         [StructuresField("beamProfile")]
-        public String beamProfil;
+        public String beamProfile;
         [StructuresField("prefix_part")]
         public String partPrefix;
         /// <summary>
@@ -90,12 +86,8 @@ namespace CS_Scaffolding_beams_and_columns_Net_m039
         public String articleComment;
         [StructuresField("combo3a")]
         public int combo3a;
-        /// <summary>
-        /// Bound to "connectDirection" although the field is named combo3b; the model copies it
-        /// into ConnectDirection.
-        /// </summary>
         [StructuresField("connectDirection")]
-        public int combo3b;
+        public int connectDirection;
         [StructuresField("createAssembly")]
         public int createAssembly;
         /// <summary>
@@ -186,10 +178,10 @@ namespace CS_Scaffolding_beams_and_columns_Net_m039
         public double hole_b_4;
         /// <summary>
         /// Bound to "JointType" and copied into JointKind. It is a different setting from jointType
-        /// below, which binds to "joint.type"; the two names differ only in case and attribute.
+        /// below, which binds to "joint.type".
         /// </summary>
         [StructuresField("JointType")]
-        public int joint;
+        public int jointKind;
         [StructuresField("joint.profile")]
         public String jointProfile;
         [StructuresField("joint.plate")]
