@@ -21,7 +21,7 @@ namespace CS_Scaffolding_beams_and_columns_Net_m039.Properties
 
 
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager TextManager
+        internal static global::System.Resources.ResourceManager ResourceManager
         {
             get
             {
